@@ -33,7 +33,8 @@ namespace MelraNor
 
         /// <summary>
         /// Sorts the stored records by alarm time and keeps them stored in that order, so that each
-        /// alarm's AlarmID is its position in the collection.
+        /// alarm's AlarmID is its position in the collection. frmnewAlarm saves that order with its
+        /// next change.
         /// </summary>
         private void LoadAlarms()
         {
@@ -53,7 +54,6 @@ namespace MelraNor
                     _allAlarms[day] = new ArrayList();
                 ((ArrayList)_allAlarms[day]).Add(alarm);
             }
-            Properties.Settings.Default.Save();
         }
 
         /// <summary>
