@@ -89,7 +89,8 @@ namespace MelraNor
 		{
 			string p = "";
 			// Truncates the current time to whole minutes to match the notify times.
-			DateTime t = (Convert.ToDateTime(DateTime.Now.ToShortDateString() + " " + DateTime.Now.ToShortTimeString()));
+			DateTime now = DateTime.Now;
+			DateTime t = (Convert.ToDateTime(now.ToShortDateString() + " " + now.ToShortTimeString()));
 			TimeSpan ts = alarmTime.Subtract(t);
 			string d,h;
 

@@ -58,12 +58,12 @@ namespace MelraNor
 
         /// <summary>
         /// Reads a record as frmnewAlarm writes it: alarm time, message and notify time joined by
-        /// "||||".
+        /// "||||". The message may itself hold "||||", so it is all between the first and last.
         /// </summary>
         internal static Alarm GetAlarmfromRecord(int alarmID, string record)
         {
-            string[] values = record.Split(new[] { "||||" }, StringSplitOptions.RemoveEmptyEntries);
-            return new Alarm(alarmID, Convert.ToDateTime(values[0]), values[1], Convert.ToDateTime(values[2]));
+            int first = record.IndexOf("||||"), last = record.LastIndexOf("||||");
+            return new Alarm(alarmID, Convert.ToDateTime(record.Substring(0, first)), record.Substring(first + 4, last - first - 4), Convert.ToDateTime(record.Substring(last + 4)));
         }
 
         private void ShowAlarms(DateTime date)

@@ -311,12 +311,12 @@ namespace MelraNor
             else
                 hourpass = true;
 
-            // Index 2 is the notify time, the third field of the record built by
-            // GetEditAddAlarmString.
-            var notifydate = GetEditAddAlarmString().Split(new[] { "||||" }, StringSplitOptions.RemoveEmptyEntries);
+            // The notify time is the last field of the record built by GetEditAddAlarmString; the
+            // message before it may itself hold "||||".
+            var notifydate = GetEditAddAlarmString();
             var notifymessage = "Notification time is before the current time, which means the alarm won't ring. Are you sure you want to continue?";
             var notifymessagetitle = "Notification is before the current time.";
-            if (Convert.ToDateTime(notifydate[2]) < DateTime.Now)
+            if (Convert.ToDateTime(notifydate.Substring(notifydate.LastIndexOf("||||") + 4)) < DateTime.Now)
             {
                 System.Media.SystemSounds.Exclamation.Play();
                 if (MessageBox.Show(notifymessage, notifymessagetitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
