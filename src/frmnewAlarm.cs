@@ -311,12 +311,12 @@ namespace MelraNor
             else
                 hourpass = true;
 
-            // The notify time is the last field of the record built by GetEditAddAlarmString; the
-            // message before it may itself hold "||||".
-            var notifydate = GetEditAddAlarmString();
+            // The notify time is read back from the record built by GetEditAddAlarmString, the same
+            // way the main window reads stored records. The AlarmID is not used here.
+            var notifydate = frmMain.GetAlarmfromRecord(0, GetEditAddAlarmString()).NotifyTime;
             var notifymessage = "Notification time is before the current time, which means the alarm won't ring. Are you sure you want to continue?";
             var notifymessagetitle = "Notification is before the current time.";
-            if (Convert.ToDateTime(notifydate.Substring(notifydate.LastIndexOf("||||") + 4)) < DateTime.Now)
+            if (notifydate < DateTime.Now)
             {
                 System.Media.SystemSounds.Exclamation.Play();
                 if (MessageBox.Show(notifymessage, notifymessagetitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
