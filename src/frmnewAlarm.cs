@@ -105,7 +105,7 @@ namespace MelraNor
             {
                 // Converts 24-hour to 12-hour time for display. For example, 0 shows as 12 AM, 12
                 // as 12 PM, and 13 as 1 PM.
-                int selectedHour = Convert.ToInt32(_editAlarm.AlarmTime.Hour);
+                int selectedHour = _editAlarm.AlarmTime.Hour;
                 if (_editAlarm.AlarmTime.Hour >= 12)
                 {
                     if (_editAlarm.AlarmTime.Hour == 12)
@@ -113,7 +113,7 @@ namespace MelraNor
                     else
                         selectedHour = selectedHour - 12;
 
-                    cbdateType.SelectedIndex = cbdateType.Items.IndexOf("PM");
+                    cbdateType.SelectedIndex = cbdateType.Items.IndexOf(PM);
                 }
 
                 else
@@ -123,7 +123,7 @@ namespace MelraNor
                     else
                         selectedHour = _editAlarm.AlarmTime.Hour;
 
-                    cbdateType.SelectedIndex = cbdateType.Items.IndexOf("AM");
+                    cbdateType.SelectedIndex = cbdateType.Items.IndexOf(AM);
                 }
 
                 tbalarmContent.Text = _editAlarm.AlarmMessage;
