@@ -215,7 +215,7 @@ namespace MelraNor
 
         private void EditAlarm()
         {
-            if (IsAlarmInThePast())
+            if (IsAlarmTimeConfirmed())
             {
                 StringCollection alarmCollection = Properties.Settings.Default.Setting;
 
@@ -296,7 +296,7 @@ namespace MelraNor
         /// either still ahead of now or confirmed by a Yes to their warning. Both warnings can
         /// appear in one save.
         /// </summary>
-        private bool  IsAlarmInThePast()
+        private bool IsAlarmTimeConfirmed()
         {
             var hourpass = false;
             var remindpass = false;
@@ -333,7 +333,7 @@ namespace MelraNor
 
         private void AddNewAlarm()
         {
-            if (IsAlarmInThePast())
+            if (IsAlarmTimeConfirmed())
             {
                 StringCollection alarmCollection = Properties.Settings.Default.Setting;
                 // The setting can be null when nothing has been stored yet, so the collection is
