@@ -14,7 +14,7 @@ namespace MelraNor
 			int  totalMinutes = ((remindHour * 60) + remindMinute);
 			// Negates the offset so the notify time lands before the alarm, e.g. 1 hr 30 min gives
 			// -90 minutes.
-			int  minutes = (totalMinutes - (totalMinutes * 2));
+			int  minutes = -totalMinutes;
 			// Rebuilds the shifted time with seconds set to zero, so notify times match at whole
 			// minutes.
 			return new DateTime(alarmDate.AddMinutes(minutes).Year,alarmDate.AddMinutes(minutes).Month,alarmDate.AddMinutes(minutes).Day,alarmDate.AddMinutes(minutes).Hour,alarmDate.AddMinutes(minutes).Minute,0);
@@ -90,7 +90,7 @@ namespace MelraNor
 			string p = "";
 			// Truncates the current time to whole minutes to match the notify times.
 			DateTime now = DateTime.Now;
-			DateTime t = (Convert.ToDateTime(now.ToShortDateString() + " " + now.ToShortTimeString()));
+			DateTime t = Convert.ToDateTime(now.ToShortDateString() + " " + now.ToShortTimeString());
 			TimeSpan ts = alarmTime.Subtract(t);
 			string d,h;
 
